@@ -1,0 +1,18 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Out_Game_btn : MonoBehaviour {
+	public GameObject OutGame_mc;
+	public void Start() {
+	}
+	public void Update() {
+	}
+	public void OnMouseDown() {
+		if (name == "Yes_btn") {
+			Application.Quit();
+		}
+		if (name == "No_btn") {
+			OutGame_mc.SetActive(false);
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class wild_btn : MonoBehaviour {
+	public void Start() {
+		
+	}
+	public void Update() {
+		
+	}
+	public void OnMouseUp() {
+		Invoke("gotoScene", 1);
+	}
+	public void gotoScene() {
+		Application.LoadLevel("Wild");
+	}
+}
