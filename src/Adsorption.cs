@@ -12,7 +12,13 @@ public class Adsorption : MonoBehaviour {
 				typeof(Animal)) as Animal;
 	}
 	public void Update() {
-		
+		if (dragF) {
+			Vector3 pointer = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			Vector3 position = transform.position;
+			position.x = pointer.x;
+			position.y = pointer.y;
+			transform.position = position;
+		}
 	}
 	public void OnMouseDown() {
 		dragF = true;
