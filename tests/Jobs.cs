@@ -6,7 +6,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Each job of ../shared/JOBS.md, played through the example's levels and typed commands.
+// Each job of ../shared/JOBS.md, then the rules that the jobs rest on, played through the example.
 public class Jobs {
 	readonly StringWriter output = new StringWriter();
 
@@ -241,5 +241,66 @@ public class Jobs {
 		Run("click pause_btn", "wait 2");
 		Assert.Null(Find("pause_bg"));
 		Assert.InRange(Find("pause_panel").transform.position.x, 10.8f, 10.9f);
+	}
+
+	// The rules that the jobs rest on.
+
+	[Fact]
+	public void NoWinUntilEveryFlagIsSet() {
+		Play();
+		for (int index = 0; index < 3; index++) Place(index, index);
+		Run("wait 0.5");
+		Assert.Equal(3, Animal.ok_Num);
+		Assert.False(Animal.winF);
+		Assert.Null(Find("win"));
+	}
+
+	[Fact]
+	public void NextWrapsToTheFirstAnimalAfterTheFifth() {
+		Play();
+		for (int round = 0; round < 5; round++) {
+			Win();
+			Run("click next_btn");
+		}
+		Assert.Equal(0, Animal.nowNum);
+		Assert.Equal("cow", Animal.nowAnimal);
+		Assert.NotNull(Find("cow_pic"));
+	}
+
+	[Fact]
+	public void PieceOnAnotherSlotIsBounced() {
+		Play();
+		Place(0, 1);
+		Assert.InRange(Find("piece_0").transform.position.x, 2, 5);
+		Assert.DoesNotContain(true, Animal.B_arr);
+	}
+
+	[Fact]
+	public void PieceDraggedOutOfItsSlotLosesItsFlag() {
+		Play();
+		Place(0, 0);
+		Assert.True(Animal.B_arr[0]);
+		Run("drag piece_0 0 3");
+		Assert.False(Animal.B_arr[0]);
+	}
+
+	[Fact]
+	public void EscapeWhilePlayingAsksAndYesLeaves() {
+		Play();
+		Run("key Escape");
+		Assert.NotNull(Find("puzzle_2x2(Clone)"));
+		Run("click No_btn");
+		Assert.Null(Find("OutScene"));
+		Run("key Escape", "click Yes_btn");
+		Assert.Null(Find("puzzle_2x2(Clone)"));
+		Assert.NotNull(Find("farm_btn"));
+	}
+
+	[Fact]
+	public void EscapeNeverClosesThePausePanel() {
+		Play();
+		Run("click pause_btn", "key Escape", "key Escape", "wait 1");
+		Assert.NotNull(Find("pause_bg"));
+		Assert.False(((pause_Move)Find("pause_btn").GetComponent(typeof(pause_Move))).Direction);
 	}
 }
