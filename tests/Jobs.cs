@@ -23,8 +23,14 @@ public class Jobs {
 	static T Script<T>(string name) where T : Component => (T)Find(name).GetComponent(typeof(T));
 	static Animal Animal => Script<Animal>("Main Camera");
 	void Menu() => Run("wait 2.1");
-	void Farm() => Run("wait 2.1", "click farm_btn", "wait 1");
-	void Play(string difficulty = "fun_btn") => Run("wait 2.1", "click farm_btn", "wait 1", "click cow", "click " + difficulty);
+	void Farm() {
+		Menu();
+		Run("click farm_btn", "wait 1");
+	}
+	void Play(string difficulty = "fun_btn") {
+		Farm();
+		Run("click cow", "click " + difficulty);
+	}
 	void Place(int piece, int slot) {
 		Vector3 p = Find("slot_" + slot).transform.position;
 		Run($"drag piece_{piece} {p.x} {p.y}");
