@@ -22,8 +22,7 @@ public class easy_btn : MonoBehaviour {
 		// Its size must match the prefab's slot count, since win detection compares ok_Num against
 		// this length.
 		Animal_script.B_arr = new bool[9];
-		GameObject game =
-						Instantiate(puzzle_3x3, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+		Instantiate(puzzle_3x3, new Vector3(0, 0, 0), transform.rotation);
 		Animal_script.playing = true;
 	}
 }

@@ -22,8 +22,7 @@ public class fun_btn : MonoBehaviour {
 		// Four flags for four slots; a mismatch with the prefab stops Confirm from reporting a
 		// win.
 		Animal_script.B_arr = new bool[4];
-		GameObject game =
-						Instantiate(puzzle_2x2, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+		Instantiate(puzzle_2x2, new Vector3(0, 0, 0), transform.rotation);
 		Animal_script.playing = true;
 	}
 }

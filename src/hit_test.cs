@@ -45,13 +45,12 @@ public class hit_test : MonoBehaviour {
 				hit.gameObject.transform.position = transform.position;
 				Animal_script.B_arr[j] = true;
 				snap_Sound.Play();
-				GameObject game =
-								Instantiate(Particle_mc,
-										new Vector3(transform.position.x,
-												transform.position.y,
-												transform.position.z -
-													5),
-										transform.rotation) as GameObject;
+				Instantiate(Particle_mc,
+						new Vector3(transform.position.x,
+								transform.position.y,
+								transform.position.z -
+									5),
+						transform.rotation);
 			}
 		} else {
 			// Uses absolute coordinates, unlike the reset button, which offsets from the board.

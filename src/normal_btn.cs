@@ -21,8 +21,7 @@ public class normal_btn : MonoBehaviour {
 		D_UI.SetActive(false);
 		// Sixteen flags, matching the prefab's slots, or no win is detected.
 		Animal_script.B_arr = new bool[16];
-		GameObject game =
-						Instantiate(puzzle_4x4, new Vector3(0, 0, 0), transform.rotation) as GameObject;
+		Instantiate(puzzle_4x4, new Vector3(0, 0, 0), transform.rotation);
 		Animal_script.playing = true;
 	}
 }
