@@ -33,13 +33,12 @@ public class Animal : MonoBehaviour {
 		}
 	}
 	public void Confirm() {
-		bool trueValue = true;
 		// Recounts only while short of a full board, so once every slot is true the count stays
 		// and the win holds.
 		if (ok_Num < B_arr.Length) {
 			ok_Num = 0;
 			for (int index = 0; index < (B_arr.Length); index += 1) {
-				if (B_arr[index] == trueValue) {
+				if (B_arr[index]) {
 					ok_Num++;
 				}
 			}

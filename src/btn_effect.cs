@@ -15,9 +15,8 @@ public class btn_effect : MonoBehaviour {
 		
 	}
 	public void OnMouseDown() {
-		bool trueValue = true;
 		btn_auido.Play();
-		if (sF == trueValue) {
+		if (sF) {
 			Instantiate(hit,
 									new Vector3(transform.position.x,
 											transform.position.y,

@@ -21,12 +21,11 @@ public class hit_test : MonoBehaviour {
 				typeof(Animal)) as Animal;
 	}
 	public void Update() {
-		bool trueValue = true;
 		// Tracks the global button, so while any drag continues no snap or bounce happens.
 		if (!Input.GetMouseButton(0)) {
 			dragF = false;
 		}
-		if (Input.GetMouseButton(0) == trueValue) {
+		if (Input.GetMouseButton(0)) {
 			dragF = true;
 		}
 	}

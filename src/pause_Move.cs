@@ -34,7 +34,6 @@ public class pause_Move : MonoBehaviour {
 				typeof(AudioSource)) as AudioSource;
 	}
 	public void Update() {
-		bool trueValue = true;
 		// Escape only ever opens the panel; closing it is done by clicking.
 		if (Input.GetKeyDown(KeyCode.Escape)) {
 			Direction = false;
@@ -52,7 +51,7 @@ public class pause_Move : MonoBehaviour {
 				Pause_mc.transform.position = position;
 			}
 		}
-		if (Direction == trueValue) {
+		if (Direction) {
 			if ((Pause_mc.transform.position.x < Out_X) &&
 									((Mathf.Abs(Out_X - tmp)) > 0.01f)) {
 				float new_X = (Pause_mc.transform.position.x + ((Out_X - tmp) / 10));

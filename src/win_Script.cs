@@ -29,9 +29,7 @@ public class win_Script : UnityEngine.MonoBehaviour
 
     public void Update()
     {
-        bool a = true;
-
-        if (this.Animal_script.winF == a && !this.winF)
+        if (this.Animal_script.winF && !this.winF)
         {
             this.win_Game();
         }
