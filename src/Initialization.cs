@@ -26,20 +26,16 @@ public class Initialization : MonoBehaviour {
 			// Integer overload, so X is 2 to 5 and Y is -2 to 1, whole units from the board.
 			random_X = Random.Range(2, 6);
 			random_Y = Random.Range(-2, 2);
-			float tmp = random_X + Puzzie.transform.position.x;
 			Vector3 position = Puzzle_arr[index].transform.position;
-			position.x = tmp;
+			position.x = random_X + Puzzie.transform.position.x;
 			Puzzle_arr[index].transform.position = position;
-			float tmp_Y = random_Y +
-								Puzzie.transform.position.y;
 			position = Puzzle_arr[index].transform.position;
-			position.y = tmp_Y;
+			position.y = random_Y + Puzzie.transform.position.y;
 			Puzzle_arr[index].transform.position = position;
 			// Each piece gets its own depth, index 3 at -0.3, so overlapping pieces draw in a
 			// stable order.
-			float tmp_Z = index * -0.1f;
 			position = Puzzle_arr[index].transform.position;
-			position.z = tmp_Z;
+			position.z = index * -0.1f;
 			Puzzle_arr[index].transform.position = position;
 		}
 	}

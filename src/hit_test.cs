@@ -58,13 +58,11 @@ public class hit_test : MonoBehaviour {
 				float random_Y;
 				random_X = Random.Range(2, 6);
 				random_Y = Random.Range(-2, 2);
-				float tmp_X = random_X;
 				Vector3 position = hit.gameObject.transform.position;
-				position.x = tmp_X;
+				position.x = random_X;
 				hit.gameObject.transform.position = position;
-				float tmp_Y = random_Y;
 				position = hit.gameObject.transform.position;
-				position.y = tmp_Y;
+				position.y = random_Y;
 				hit.gameObject.transform.position = position;
 			}
 		}

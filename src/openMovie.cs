@@ -18,9 +18,8 @@ public class openMovie : MonoBehaviour {
 			Renderer mat = gameObject.GetComponentInChildren(typeof(Renderer)) as Renderer;
 			// Alpha falls 5 of 255 per frame, so the fade lasts 51 frames, tied to frame rate.
 			alpha -= 5.0f;
-			float newColorAlpha = alpha / 255.0f;
 			Color color = mat.material.color;
-			color.a = newColorAlpha;
+			color.a = alpha / 255.0f;
 			mat.material.color = color;
 			if (!(mat.material.color.a > 0)) {
 				Destroy(gameObject);
