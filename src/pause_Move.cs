@@ -25,9 +25,9 @@ public class pause_Move : MonoBehaviour {
 		size = 0.6f / S_szie;
 		Out_X = 10.2f * size;
 		Enter_X = 6 * size;
-		print((("ScreenW:" + ScreenW)));
-		print((("ScreenH:" + ScreenH)));
-		print((("size:" + size)));
+		print("ScreenW:" + ScreenW);
+		print("ScreenH:" + ScreenH);
+		print("size:" + size);
 		Pause_bg.SetActive(false);
 		btn_Obj = GameObject.Find("btn_Sound");
 		btn_Sound = btn_Obj.GetComponent(
@@ -39,13 +39,13 @@ public class pause_Move : MonoBehaviour {
 			Direction = false;
 			Pause_bg.SetActive(true);
 		}
-		float tmp = Pause_mc.transform.position.x;
+		float panel_X = Pause_mc.transform.position.x;
 		if (!(Direction)) {
 			if ((Pause_mc.transform.position.x > Enter_X) &&
-									((Mathf.Abs(Enter_X - tmp)) > 0.01f)) {
+									((Mathf.Abs(Enter_X - panel_X)) > 0.01f)) {
 				// Moves a tenth of the remaining gap each frame, so it slows down and stops within
 				// 0.01 of its target.
-				float new_X = (Pause_mc.transform.position.x + ((Enter_X - tmp) / 10));
+				float new_X = (Pause_mc.transform.position.x + ((Enter_X - panel_X) / 10));
 				Vector3 position = Pause_mc.transform.position;
 				position.x = new_X;
 				Pause_mc.transform.position = position;
@@ -53,8 +53,8 @@ public class pause_Move : MonoBehaviour {
 		}
 		if (Direction) {
 			if ((Pause_mc.transform.position.x < Out_X) &&
-									((Mathf.Abs(Out_X - tmp)) > 0.01f)) {
-				float new_X = (Pause_mc.transform.position.x + ((Out_X - tmp) / 10));
+									((Mathf.Abs(Out_X - panel_X)) > 0.01f)) {
+				float new_X = (Pause_mc.transform.position.x + ((Out_X - panel_X) / 10));
 				Vector3 position = Pause_mc.transform.position;
 				position.x = new_X;
 				Pause_mc.transform.position = position;
