@@ -15,13 +15,13 @@ public class openMovie : MonoBehaviour {
 	public void Update() {
 		// Stays fully opaque for waitTime seconds before starting the fade.
 		if (!(Time.time - startTime <= waitTime)) {
-			Renderer mat = gameObject.GetComponentInChildren(typeof(Renderer)) as Renderer;
+			Renderer logo_Renderer = gameObject.GetComponentInChildren(typeof(Renderer)) as Renderer;
 			// Alpha falls 5 of 255 per frame, so the fade lasts 51 frames, tied to frame rate.
 			alpha -= 5.0f;
-			Color color = mat.material.color;
+			Color color = logo_Renderer.material.color;
 			color.a = alpha / 255.0f;
-			mat.material.color = color;
-			if (!(mat.material.color.a > 0)) {
+			logo_Renderer.material.color = color;
+			if (!(logo_Renderer.material.color.a > 0)) {
 				Destroy(gameObject);
 			}
 		}
