@@ -36,7 +36,7 @@ public class Jobs {
 		Run($"drag piece_{piece} {p.x} {p.y}");
 	}
 	void Win() {
-		for (int index = 0; index < 4; index++) Place(index, index);
+		for (int index = 0; index < Animal.B_arr.Length; index++) Place(index, index);
 		Run("wait 0.1");
 	}
 
@@ -264,7 +264,7 @@ public class Jobs {
 	[Fact]
 	public void NextWrapsToTheFirstAnimalAfterTheFifth() {
 		Play();
-		for (int round = 0; round < 5; round++) {
+		for (int round = 0; round < Animal.Animal_arr.Length; round++) {
 			Win();
 			Run("click next_btn");
 		}
